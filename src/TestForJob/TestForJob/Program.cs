@@ -25,9 +25,9 @@ namespace TestForJobApp
             public decimal DetermineCarPrice(Car car)
             {
                 decimal param_PurchaseValue = car.PurchaseValue;
-                decimal param_AgeInMonths = Math.Min(120, (int)car.AgeInMonths);
-                int param_NumberOfMiles = Math.Min(150, (int)car.NumberOfMiles / 1000);
-                int param_NumberOfCollisions = Math.Min(5, (int)car.NumberOfCollisions);
+                decimal param_AgeInMonths = Math.Min(120, car.AgeInMonths);
+                int param_NumberOfMiles = Math.Min(150, car.NumberOfMiles / 1000);
+                int param_NumberOfCollisions = Math.Min(5, car.NumberOfCollisions);
 
                 param_PurchaseValue = param_PurchaseValue - (0.005M * param_AgeInMonths * param_PurchaseValue);
                 param_PurchaseValue = param_PurchaseValue - (0.002M * param_NumberOfMiles * param_PurchaseValue);
