@@ -70,7 +70,7 @@ namespace TestForJobApp
 
             private static void AssertCarValue(decimal expectValue, decimal purchaseValue, int ageInMonths, int numberOfMiles, int numberOfPreviousOwners, int numberOfCollisions)
             {
-                Car Car = new Car
+                Car car = new Car
                 {
                     AgeInMonths = ageInMonths,
                     NumberOfCollisions = numberOfCollisions,
@@ -80,8 +80,8 @@ namespace TestForJobApp
                 };
 
                 PriceDeterminator determineCarValue = new PriceDeterminator();
-                decimal CalcuValue = determineCarValue.DetermineCarPrice(Car);
-                Assert.AreEqual(expectValue, CalcuValue);
+                decimal calculatedValue = determineCarValue.DetermineCarPrice(car);
+                Assert.AreEqual(expectValue, calculatedValue);
             }
         }
 
